@@ -1,6 +1,3 @@
-using Microsoft.Expression.Media;
-using Microsoft.Expression.Media.Effects;
-using Microsoft.Expression.Shapes;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;

@@ -9,10 +9,7 @@ namespace Шаблон
     using System.Media;
     using System.Threading;
     using Microsoft.Expression.Interactivity.Layout;
-    using Microsoft.Expression.Interactivity.Core;
-    using Microsoft.Expression.Interactivity.Media;
     using System.Windows.Media.Animation;
-    using Microsoft.Expression.Interactivity;
 
     public partial class ProgPage : Page
     {
