@@ -34,4 +34,26 @@ public class LayoutTests
         var page = Repo.Xaml("001_213/src/prog.xaml");
         TargetsApartAndPiecesGrabbable(page, Names("win{0}", 5), 159, 159, Names("b{0}", 5).Select(page.Named));
     }
+
+    /// <summary>
+    /// CheckPaint compares the painted Paths with Children.Count and counts black as done, so a
+    /// layer may hold only white or black Paths, and at least one white one in all; the pieces
+    /// count as placed only inside the picture's Width and Height.
+    /// </summary>
+    [Fact]
+    public void Т2_16_layers_hold_paintable_paths_and_the_picture_has_a_size()
+    {
+        var page = Repo.Xaml("003_216/src/_2_16/MainWindow.xaml");
+        var children = new[] { "Layer_2", "Layer_4", "Layer_5", "Layer_6" }.SelectMany(layer =>
+        {
+            var paths = page.Named(layer).Elements().ToList();
+            Assert.NotEmpty(paths);
+            return paths;
+        }).ToList();
+        Assert.All(children, c => Assert.Equal("Path", c.Name.LocalName));
+        Assert.All(children, c => Assert.Contains((string?)c.Attribute("Fill"), new[] { "White", "Black" }));
+        Assert.Contains(children, c => (string?)c.Attribute("Fill") == "White");
+        var picture = page.Named("Изображение");
+        Assert.True(picture.Number("Width") > 0 && picture.Number("Height") > 0);
+    }
 }
