@@ -35,6 +35,15 @@ public class LayoutTests
         TargetsApartAndPiecesGrabbable(page, Names("win{0}", 5), 159, 159, Names("b{0}", 5).Select(page.Named));
     }
 
+    [Fact]
+    public void Домик_places_apart_and_pieces_grabbable()
+    {
+        var page = Repo.Xaml("004_part/src/ProgPage.xaml");
+        var places = page.Named("d1").Elements().Select(e => (string)e.Attribute(Repo.X + "Name")!).ToList();
+        Assert.Equal(12, places.Count);
+        TargetsApartAndPiecesGrabbable(page, places, 82, 72, page.Named("детали").Elements().Where(e => e.Name.LocalName == "Canvas"));
+    }
+
     /// <summary>
     /// CheckPaint compares the painted Paths with Children.Count and counts black as done, so a
     /// layer may hold only white or black Paths, and at least one white one in all; the pieces

@@ -311,7 +311,7 @@ namespace Шаблон
         }
         private void MouseDragElementBehavior_DragFinished_10(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Vector_Smart_Object_copy_6).X > 0 && e.GetPosition(Vector_Smart_Object_copy_6).Y > 0 && e.GetPosition(Vector_Smart_Object_copy_6).X < 82 && e.GetPosition(Vector_Smart_Object_copy_6).Y < 72)
+            if (e.GetPosition(Vector_Smart_Object_copy_6).X > 0 && e.GetPosition(Vector_Smart_Object_copy_6).Y > 0 && e.GetPosition(Vector_Smart_Object_copy_6).X < 82 && e.GetPosition(Vector_Smart_Object_copy_6).Y < 72 && Vector_Smart_Object_copy_6.Visibility == Visibility.Hidden)
             { с_copy_2.Visibility = Visibility.Hidden; Vector_Smart_Object_copy_6.Visibility = Visibility.Visible; }///погашение сработавших элементов
             else if (e.GetPosition(Vector_Smart_Object18).X > 0 && e.GetPosition(Vector_Smart_Object18).Y > 0 && e.GetPosition(Vector_Smart_Object18).X < 82 && e.GetPosition(Vector_Smart_Object18).Y < 72 && Vector_Smart_Object18.Visibility == Visibility.Hidden)
             { с_copy_2.Visibility = Visibility.Hidden; Vector_Smart_Object18.Visibility = Visibility.Visible; }///погашение сработавших элементов
