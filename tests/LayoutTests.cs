@@ -65,4 +65,19 @@ public class LayoutTests
         var picture = page.Named("Изображение");
         Assert.True(picture.Number("Width") > 0 && picture.Number("Height") > 0);
     }
+
+    /// <summary>
+    /// The lilac image's OpacityMask is the paint, and a shape takes a click only with a form and a fill.
+    /// </summary>
+    [Fact]
+    public void Т3_2_lilac_has_its_paint_and_every_goose_shape_can_be_clicked()
+    {
+        var page = Repo.Xaml("005_32/src/MainWindow.xaml");
+        Assert.NotNull(page.Named("Х_Сиреневый").Attribute("OpacityMask"));
+        var shapes = new[] { "_44", "_55", "_66" }.SelectMany(g => page.Named(g).Descendants().Where(e => e.Name.LocalName == "Path")).ToList();
+        Assert.Superset(new[] { "g41", "g42", "g51", "g52", "g53", "g61" }.ToHashSet(),
+            shapes.Select(s => (string?)s.Attribute(Repo.X + "Name")).OfType<string>().ToHashSet());
+        Assert.All(shapes, s => Assert.False(string.IsNullOrEmpty((string?)s.Attribute("Data"))));
+        Assert.All(shapes, s => Assert.Equal("White", (string?)s.Attribute("Fill")));
+    }
 }
