@@ -44,6 +44,14 @@ public class LayoutTests
         TargetsApartAndPiecesGrabbable(page, places, 82, 72, page.Named("детали").Elements().Where(e => e.Name.LocalName == "Canvas"));
     }
 
+    [Fact]
+    public void Природные_формы_targets_of_a_round_apart_and_pictures_grabbable()
+    {
+        var page = Repo.Xaml("006_part/src/ProgPage.xaml");
+        TargetsApartAndPiecesGrabbable(page, Names("i{0}", 5), 194, 206, Names("ci{0}", 5).Select(page.Named));
+        TargetsApartAndPiecesGrabbable(page, Names("ii{0}", 5), 194, 206, Names("cii{0}", 5).Select(page.Named));
+    }
+
     /// <summary>
     /// CheckPaint compares the painted Paths with Children.Count and counts black as done, so a
     /// layer may hold only white or black Paths, and at least one white one in all; the pieces
