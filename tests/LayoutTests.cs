@@ -19,10 +19,11 @@ public class LayoutTests
         foreach (var piece in pieces)
         {
             var name = (string?)piece.Attribute(Repo.X + "Name");
-            Assert.True(piece.Number("Width") > 0 && piece.Number("Height") > 0, $"{name} has no size");
+            var (pw, ph) = piece.Size();
+            var at = piece.Place();
             Assert.NotNull(piece.Attribute("Background"));
             foreach (var t in boxes)
-                Assert.False(Repo.Overlap(piece.Place(), piece.Number("Width")!.Value, piece.Number("Height")!.Value, t.At, w, h), $"{name} starts inside {t.Name}");
+                Assert.False(Repo.Overlap(at, pw, ph, t.At, w, h), $"{name} starts inside {t.Name}");
         }
     }
 
@@ -70,8 +71,7 @@ public class LayoutTests
         Assert.All(children, c => Assert.Equal("Path", c.Name.LocalName));
         Assert.All(children, c => Assert.Contains((string?)c.Attribute("Fill"), new[] { "White", "Black" }));
         Assert.Contains(children, c => (string?)c.Attribute("Fill") == "White");
-        var picture = page.Named("Изображение");
-        Assert.True(picture.Number("Width") > 0 && picture.Number("Height") > 0);
+        page.Named("Изображение").Size();
     }
 
     /// <summary>

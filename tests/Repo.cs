@@ -25,6 +25,14 @@ static class Repo
     public static double? Number(this XElement e, string attribute) =>
         e.Attribute(attribute) is { } a ? double.Parse(a.Value, System.Globalization.CultureInfo.InvariantCulture) : null;
 
+    /// <summary>The element's Width and Height, after checking that it has both.</summary>
+    public static (double W, double H) Size(this XElement e)
+    {
+        double? w = e.Number("Width"), h = e.Number("Height");
+        Xunit.Assert.True(w > 0 && h > 0, $"{(string?)e.Attribute(X + "Name")} has no size");
+        return (w!.Value, h!.Value);
+    }
+
     /// <summary>
     /// The element's top-left on the page: its own and its ancestors' Canvas.Left and Canvas.Top added up.
     /// </summary>
