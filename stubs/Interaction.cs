@@ -12,8 +12,8 @@ namespace System.Windows.Interactivity
 {
     public static class Interaction
     {
-        static readonly DependencyProperty ShadowBehaviorsProperty = DependencyProperty.RegisterAttached(
-            "ShadowBehaviors", typeof(BehaviorCollection), typeof(Interaction));
+        static readonly DependencyProperty BehaviorListProperty = DependencyProperty.RegisterAttached(
+            "BehaviorList", typeof(BehaviorCollection), typeof(Interaction));
 
         /// <summary>
         /// The behaviours of an element; the XAML fills this collection, and each behaviour added
@@ -21,11 +21,11 @@ namespace System.Windows.Interactivity
         /// </summary>
         public static BehaviorCollection GetBehaviors(DependencyObject obj)
         {
-            var behaviors = (BehaviorCollection)obj.GetValue(ShadowBehaviorsProperty);
+            var behaviors = (BehaviorCollection)obj.GetValue(BehaviorListProperty);
             if (behaviors == null)
             {
                 behaviors = new BehaviorCollection(obj);
-                obj.SetValue(ShadowBehaviorsProperty, behaviors);
+                obj.SetValue(BehaviorListProperty, behaviors);
             }
             return behaviors;
         }
