@@ -36,6 +36,44 @@ public class LayoutTests
         TargetsApartAndPiecesGrabbable(page, Names("win{0}", 5), 159, 159, Names("b{0}", 5).Select(page.Named));
     }
 
+    /// <summary>
+    /// A drop on winN shows grN_M. The grids share gr_col's one cell, where a child with a Width and the
+    /// default Stretch alignment would be centred in the cell; at Left and Top it sits at its Margin.
+    /// </summary>
+    [Fact]
+    public void И2_13_each_slot_grid_shows_inside_its_slot()
+    {
+        var page = Repo.Xaml("001_213/src/prog.xaml");
+        for (int n = 1; n <= 5; n++)
+        {
+            var slot = page.Named($"win{n}").Place();
+            for (int m = 1; m <= 5; m++)
+            {
+                var grid = page.Named($"gr{n}_{m}");
+                Assert.Equal("Left", (string?)grid.Attribute("HorizontalAlignment"));
+                Assert.Equal("Top", (string?)grid.Attribute("VerticalAlignment"));
+                Assert.NotNull(grid.Attribute("Background"));
+                var margin = ((string)grid.Attribute("Margin")!).Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                var (w, h) = grid.Size();
+                var at = grid.Place();
+                var (x, y) = (at.X + margin[0], at.Y + margin[1]);
+                Assert.True(x >= slot.X && y >= slot.Y && x + w <= slot.X + 159 && y + h <= slot.Y + 159, $"gr{n}_{m} lies outside win{n}");
+            }
+        }
+    }
+
+    /// <summary>
+    /// И2_3 and Т2_16 place the brush cursor at GetPosition(null), from the window's top-left, so no
+    /// navigation bar may sit above the page.
+    /// </summary>
+    [Fact]
+    public void Brush_cursor_pages_start_at_the_window_top_left()
+    {
+        Assert.Equal("False", (string?)Repo.Xaml("002_23/src/MainWindow.xaml").Root!.Attribute("ShowsNavigationUI"));
+        var frame = Repo.Xaml("003_216/src/_2_16/Window1.xaml").Descendants().Single(e => e.Name.LocalName == "Frame");
+        Assert.Equal("Hidden", (string?)frame.Attribute("NavigationUIVisibility"));
+    }
+
     [Fact]
     public void Домик_places_apart_and_pieces_grabbable()
     {
