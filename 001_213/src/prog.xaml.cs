@@ -20,6 +20,11 @@ namespace И2_13
         /// loaded, so starting one notice while the other is playing switches to the new sound.
         /// </summary>
         System.Media.SoundPlayer sp = new System.Media.SoundPlayer();
+        /// <summary>
+        /// How many times each notice has been shown; only the timer of the latest showing hides it,
+        /// so a notice shown again within 3.5 seconds still stays up for its full 3.5 seconds.
+        /// </summary>
+        int shownO = 0, shownMol = 0;
         public Prog()
         {
             InitializeComponent();
@@ -32,6 +37,7 @@ namespace И2_13
         public void zaderhkaO()
         {
             Подумай.Visibility = Visibility.Visible;
+            int n = ++shownO;
             sp.Stream = Properties.Resources.Slide_fl_Texavery_8987_hifi;
             sp.Play();
             // The wait runs on a separate thread so that Thread.Sleep does not freeze the page
@@ -43,7 +49,8 @@ namespace И2_13
                 // therefore sent back to the UI thread through the Dispatcher.
                 this.Dispatcher.Invoke((ThreadStart)delegate
                 {
-                    Подумай.Visibility = Visibility.Hidden;
+                    if (n == shownO)
+                        Подумай.Visibility = Visibility.Hidden;
                 });
             });
             trd.Start();
@@ -54,6 +61,7 @@ namespace И2_13
         public void Mol()
         {
             Молодец.Visibility = Visibility.Visible;
+            int n = ++shownMol;
             sp.Stream = Properties.Resources.BonusStar;
             sp.Play();
             Thread trd = new Thread(() =>
@@ -61,7 +69,8 @@ namespace И2_13
                 Thread.Sleep(3500);
                 this.Dispatcher.Invoke((ThreadStart)delegate
                 {
-                    Молодец.Visibility = Visibility.Hidden;
+                    if (n == shownMol)
+                        Молодец.Visibility = Visibility.Hidden;
                 });
             });
             trd.Start();
