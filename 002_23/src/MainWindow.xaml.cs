@@ -56,6 +56,8 @@ namespace И2_3
 
                 }));
             });
+            // A background thread ends with the window instead of keeping the closed program alive.
+            thr.IsBackground = true;
 
             // A click paints only when both the part and the chosen brush differ from 149,70,70,
             // the "no colour picked yet" value. A part filled with that colour can never be
@@ -246,6 +248,7 @@ namespace И2_3
                 }));
 
             });
+            thr.IsBackground = true;
             thr.Start();
         }
         
