@@ -263,6 +263,10 @@ namespace Т2_16
         private void Заново_MouseUp(object sender, MouseButtonEventArgs e)
         {
             Refresh();
+            // Refresh only makes the brush black; the colour choice and the hidden cursor go too,
+            // as in Clear, so a colour must be picked again before painting.
+            brOn = false;
+            Layer_2.Cursor = Layer_4.Cursor = Layer_5.Cursor = Layer_6.Cursor = Cursors.Arrow;
         }
 
         /// <summary>
