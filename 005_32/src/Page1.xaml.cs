@@ -33,6 +33,11 @@ namespace Т3_2
         /// Set once a colour is picked, so the brush cursor only appears after a choice.
         /// </summary>
         bool brOn = false;
+        /// <summary>
+        /// Counts the calls to Clear, so the delayed self-assessment after praise can tell that the
+        /// page was reset again since.
+        /// </summary>
+        int clears = 0;
 
         public MainWindow()
         {
@@ -67,11 +72,16 @@ namespace Т3_2
             if (Npl >= 3)
             {
                 Молодец.Visibility = Visibility.Visible;
+                // The Clear below is this praise's own reset.
+                int c = clears + 1;
                 Thread f = new Thread (() =>
                 {
                     Thread.Sleep(3500);
                     Dispatcher.Invoke(new Action(() =>
                     {
+                        // A later reset or a group finished since belongs to the new picture: the
+                        // praise goes, but its count stays and no self-assessment covers it.
+                        if (c != clears || Npl != 0) { Молодец.Visibility = Visibility.Hidden; return; }
                         Npl = 0;
                         // Every caller passes 1, so the praise always gives way to the
                         // self-assessment.
@@ -162,6 +172,7 @@ namespace Т3_2
         /// </summary>
         void Clear()
         {
+            clears++;
             brOn = false;
             Sel1 = false; Sel2 = false;
             n1 = 0; n2 = 0;
