@@ -83,6 +83,22 @@ public class LayoutTests
         TargetsApartAndPiecesGrabbable(page, places, 82, 72, page.Named("детали").Elements().Where(e => e.Name.LocalName == "Canvas"));
     }
 
+    /// <summary>
+    /// A piece that fits either of two places fills one only while it is empty; otherwise it would
+    /// be used up on a filled place and its partner's place could never be filled.
+    /// </summary>
+    [Fact]
+    public void Домик_a_shared_place_takes_no_second_piece()
+    {
+        var code = File.ReadAllText(Path.Combine(Repo.Root, "004_part/src/ProgPage.xaml.cs"));
+        var fills = System.Text.RegularExpressions.Regex.Matches(code,
+            @"if \((.*)\)\s*\{ \w+\.Visibility = Visibility\.Hidden; (\w+)\.Visibility = Visibility\.Visible; \}");
+        var shared = fills.GroupBy(m => m.Groups[2].Value).Where(g => g.Count() > 1).ToList();
+        Assert.Equal(8, shared.Count);
+        foreach (var fill in shared.SelectMany(g => g))
+            Assert.Contains($"{fill.Groups[2].Value}.Visibility == Visibility.Hidden", fill.Groups[1].Value);
+    }
+
     [Fact]
     public void Природные_формы_targets_of_a_round_apart_and_pictures_grabbable()
     {
