@@ -267,8 +267,6 @@ namespace И2_3
                 )
             {
                 t7.Visibility = Visibility.Visible;
-                t7.Visibility = Visibility.Visible;
-                t7.Visibility = Visibility.Visible;
                 b7.RenderTransform = new Media.MatrixTransform();
                 b7.Visibility = Visibility.Hidden;
                 mol_S();
@@ -285,8 +283,6 @@ namespace И2_3
                 (e.GetPosition(t6).Y > 0)
                 )
             {
-                t6.Visibility = Visibility.Visible;
-                t6.Visibility = Visibility.Visible;
                 t6.Visibility = Visibility.Visible;
                 b6.RenderTransform = new Media.MatrixTransform();
                 b6.Visibility = Visibility.Hidden;
@@ -325,8 +321,6 @@ namespace И2_3
                 )
             {
                 t4.Visibility = Visibility.Visible;
-                t4.Visibility = Visibility.Visible;
-                t4.Visibility = Visibility.Visible;
                 b4.RenderTransform = new Media.MatrixTransform();
                 b4.Visibility = Visibility.Hidden;
                 mol_S();
@@ -343,8 +337,6 @@ namespace И2_3
                 (e.GetPosition(t3).Y > 0)
                 )
             {
-                t3.Visibility = Visibility.Visible;
-                t3.Visibility = Visibility.Visible;
                 t3.Visibility = Visibility.Visible;
                 b3.RenderTransform = new Media.MatrixTransform();
                 b3.Visibility = Visibility.Hidden;
@@ -363,8 +355,6 @@ namespace И2_3
                 )
             {
                 t2.Visibility = Visibility.Visible;
-                t2.Visibility = Visibility.Visible;
-                t2.Visibility = Visibility.Visible;
                 b2.RenderTransform = new Media.MatrixTransform();
                 b2.Visibility = Visibility.Hidden;
                 mol_S();
@@ -381,8 +371,6 @@ namespace И2_3
                 (e.GetPosition(t1).Y > 0)
                 )
             {
-                t1.Visibility = Visibility.Visible;
-                t1.Visibility = Visibility.Visible;
                 t1.Visibility = Visibility.Visible;
                 b1.RenderTransform = new Media.MatrixTransform();
                 b1.Visibility = Visibility.Hidden;
