@@ -83,8 +83,7 @@ namespace И2_13
         private void try_mol() {
             // Grid grN_M means slot N holds card M. The right order is therefore the diagonal
             // gr1_1 through gr5_5.
-            bool a = (((gr1_1.Visibility == Visibility.Visible) && (gr2_2.Visibility == Visibility.Visible) && (gr3_3.Visibility == Visibility.Visible) && (gr4_4.Visibility == Visibility.Visible)) && (gr5_5.Visibility == Visibility.Visible));
-            if (a)
+            if (((gr1_1.Visibility == Visibility.Visible) && (gr2_2.Visibility == Visibility.Visible) && (gr3_3.Visibility == Visibility.Visible) && (gr4_4.Visibility == Visibility.Visible)) && (gr5_5.Visibility == Visibility.Visible))
             {
                 // The notice is shown before clear(). This works because clear() touches only the
                 // cards, slots and slot grids, never the notice canvases.
