@@ -224,14 +224,14 @@ namespace Т2_16
             HintBox.Margin = new Thickness(e.GetPosition(null).X+2, e.GetPosition(null).Y - 35, 0, 0);
         }
 
-        private void Viewbox_MouseEnter(object sender, MouseEventArgs e)
+        private void Layer_MouseEnter(object sender, MouseEventArgs e)
         {
             // The hint is shown only after a colour has been chosen.
             if(brOn)
             HintBox.Visibility = System.Windows.Visibility.Visible;            
         }
 
-        private void Viewbox_MouseLeave(object sender, MouseEventArgs e)
+        private void Layer_MouseLeave(object sender, MouseEventArgs e)
         {
             HintBox.Visibility = System.Windows.Visibility.Hidden;
         }
