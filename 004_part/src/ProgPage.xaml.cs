@@ -469,8 +469,8 @@ namespace Шаблон
             {
                 if (element is Canvas)
                 {
-                    (element as Canvas).MouseLeave += new MouseEventHandler(с10_MouseLeave);
-                    (element as Canvas).MouseEnter += new MouseEventHandler(с10_MouseEnter);
+                    (element as Canvas).MouseLeave += new MouseEventHandler(Piece_MouseLeave);
+                    (element as Canvas).MouseEnter += new MouseEventHandler(Piece_MouseEnter);
                 }
             }
         }
@@ -488,7 +488,7 @@ namespace Шаблон
         /// A piece under the pointer is raised above the others, and its nested hint canvas is
         /// shown.
         /// </summary>
-        private void с10_MouseEnter(object sender, MouseEventArgs e)
+        private void Piece_MouseEnter(object sender, MouseEventArgs e)
         {
             (sender as Canvas).SetValue(Canvas.ZIndexProperty, 99);
             foreach (UIElement element in (sender as Canvas).Children)
@@ -504,7 +504,7 @@ namespace Шаблон
         /// Leaving a piece resets its ZIndex to 0 and hides its hint again. A piece left at 99
         /// after a drop is lowered the next time the pointer leaves it.
         /// </summary>
-        private void с10_MouseLeave(object sender, MouseEventArgs e)
+        private void Piece_MouseLeave(object sender, MouseEventArgs e)
         {
             (sender as Canvas).SetValue(Canvas.ZIndexProperty, 0);
             foreach (UIElement element in (sender as Canvas).Children)
