@@ -528,31 +528,31 @@ namespace Шаблон
             {
                 if (item is Canvas)
                 {
-                    (item as Canvas).MouseEnter += cii5_MouseEnter;
-                    (item as Canvas).MouseLeave += cii5_MouseLeave;
+                    (item as Canvas).MouseEnter += Picture_MouseEnter;
+                    (item as Canvas).MouseLeave += Picture_MouseLeave;
                 }
             }
             foreach (UIElement item in sCAN2.Children)
             {
                 if (item is Canvas)
                 {
-                    (item as Canvas).MouseEnter += cii5_MouseEnter;
-                    (item as Canvas).MouseLeave += cii5_MouseLeave;
+                    (item as Canvas).MouseEnter += Picture_MouseEnter;
+                    (item as Canvas).MouseLeave += Picture_MouseLeave;
                 }
             }
         }
         /// <summary>
-        /// Despite the name, this serves every draggable item in both rounds. It shows the item's
-        /// hint canvas. The item's Image children are not Canvas and stay as they are.
+        /// Serves every draggable picture in both rounds: it shows the picture's
+        /// hint canvas. The picture's Image children are not Canvas and stay as they are.
         /// </summary>
-        private void cii5_MouseEnter(object sender, MouseEventArgs e)
+        private void Picture_MouseEnter(object sender, MouseEventArgs e)
         {
             foreach (UIElement item in (sender as Canvas).Children)
             {
                 if (item is Canvas) (item as Canvas).Visibility = Visibility.Visible;
             }
         }
-        private void cii5_MouseLeave(object sender, MouseEventArgs e)
+        private void Picture_MouseLeave(object sender, MouseEventArgs e)
         {
             foreach (UIElement item in (sender as Canvas).Children)
             {
