@@ -16,7 +16,7 @@ namespace Т2_16
             // "Page1" is Popup's x:Name; renaming it there stops this handler returning to the
             // main page.
             if((MainFrame.Content as Page).Name == "Page1")
-                (Application.Current.MainWindow as Window1).MainFrame.Navigate(new MainWindow());
+                MainFrame.Navigate(new MainWindow());
         }
     }
 }
