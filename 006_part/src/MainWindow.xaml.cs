@@ -20,7 +20,7 @@ namespace Шаблон
             // Acts only while the title page, named Popup1 in Popup.xaml, is shown.
             if ((frame1.Content as Page).Name == "Popup1")
             {
-                (Application.Current.MainWindow as MainWindow).frame1.Navigate(new ProgPage());
+                frame1.Navigate(new ProgPage());
                 // Same blue as Popup.xaml.cs uses; keep them equal.
                 frame1.Background = new SolidColorBrush(Color.FromRgb(0, 192, 243));
             }
